@@ -1,0 +1,21 @@
+#!/bin/bash
+# Lays out a stand-in Windows machine folder in the folder given (created when missing), for the
+# start script and the tests. The program runs with this folder as its current directory. Under
+# Mono a Windows path such as C:\Program Files\X is one literal file name here for the managed file
+# calls, while a process started there finds the folder tree C:/Program Files/X; so each path is
+# laid out the way the code reaches it. See README.md.
+set -e
+stubs="$(cd "$(dirname "$0")" && pwd)"
+mkdir -p "$1"
+cd "$1"
+
+# Services (stubs/ServiceProcess): one file a service, holding its state.
+mkdir -p services
+echo Running > services/HealthService
+
+# The agent's state folder, as the literal name the Agent Clear Cache tool checks and empties.
+state='C:\Program Files\Microsoft Monitoring Agent\Agent\Health Service State'
+mkdir -p "$state/Health Service Store" "$state/Connector Configuration Cache"
+echo "store" > "$state/Health Service Store/HealthServiceStore.edb"
+echo "cache" > "$state/Connector Configuration Cache/Config.xml"
+echo "log" > "$state/HealthService.log"
