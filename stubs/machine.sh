@@ -19,3 +19,17 @@ mkdir -p "$state/Health Service Store" "$state/Connector Configuration Cache"
 echo "store" > "$state/Health Service Store/HealthServiceStore.edb"
 echo "cache" > "$state/Connector Configuration Cache/Config.xml"
 echo "log" > "$state/HealthService.log"
+
+# cmd.exe (stubs/cmd.cs), found on PATH: the start script and the tests put bin/ first on it.
+mkdir -p bin
+mcs -nologo -out:bin/cmd.exe "$stubs/cmd.cs"
+
+# The agent folder with HSLockdown.exe (stubs/HSLockdown.cs), NT AUTHORITY\SYSTEM allowed. The
+# HSLockdown tool checks the literal name below (doubled backslash included) and starts cmd.exe in
+# the folder "Agent\", a link to Agent.
+agent='C:/Program Files/Microsoft Monitoring Agent/Agent'
+mkdir -p "$agent"
+mcs -nologo -out:"$agent/HSLockdown.exe" "$stubs/HSLockdown.cs"
+printf '%s\n' 'Allowed NT AUTHORITY\SYSTEM' > "$agent/HSLockdown.txt"
+ln -s Agent "$agent\\"
+ln -s "$agent/HSLockdown.exe" 'C:\Program Files\Microsoft Monitoring Agent\Agent\\HSLockdown.exe'

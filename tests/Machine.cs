@@ -14,6 +14,7 @@ namespace SCOM_Dolphin_Tools.Tests
     /// </summary>
     public abstract class MachineTest : IDisposable
     {
+        static readonly string SystemPath = Environment.GetEnvironmentVariable("PATH");
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "machine-" + Guid.NewGuid().ToString("N"));
 
         protected MachineTest()
@@ -23,6 +24,7 @@ namespace SCOM_Dolphin_Tools.Tests
             if (layout.ExitCode != 0)
                 throw new InvalidOperationException("stubs/machine.sh failed");
             Directory.SetCurrentDirectory(Folder);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Folder, "bin") + ":" + SystemPath);
         }
 
         static string Root([CallerFilePath] string thisFile = "")

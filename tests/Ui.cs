@@ -26,7 +26,7 @@ namespace SCOM_Dolphin_Tools.Tests
 
         public static T Open<T>() where T : Form
         {
-            return Application.OpenForms.OfType<T>().Single(f => !f.IsDisposed);
+            return Application.OpenForms.OfType<T>().Single(f => f.Visible);
         }
     }
 }
