@@ -33,3 +33,20 @@ mcs -nologo -out:"$agent/HSLockdown.exe" "$stubs/HSLockdown.cs"
 printf '%s\n' 'Allowed NT AUTHORITY\SYSTEM' > "$agent/HSLockdown.txt"
 ln -s Agent "$agent\\"
 ln -s "$agent/HSLockdown.exe" 'C:\Program Files\Microsoft Monitoring Agent\Agent\\HSLockdown.exe'
+
+# MOMCertImport.exe (stubs/MOMCertImport.cs) in the management server's, the gateway's and the
+# agent's folder: a script that runs the managed stand-in beside it. The import tool checks the
+# literal name and starts the script in the folder tree.
+mcs -nologo -out:bin/MOMCertImportStandIn.exe "$stubs/MOMCertImport.cs"
+for folder in 'C:/Program Files/Microsoft System Center 2016/Operations Manager/Server' \
+              'C:/Program Files/System Center Operations Manager/Gateway' "$agent"; do
+    mkdir -p "$folder"
+    cp bin/MOMCertImportStandIn.exe "$folder/"
+    printf '#!/bin/sh\nexec mono "%s/MOMCertImportStandIn.exe" "$@"\n' "$PWD/$folder" > "$folder/MOMCertImport.exe"
+    chmod +x "$folder/MOMCertImport.exe"
+    ln -s "$folder/MOMCertImport.exe" "${folder//\//\\}\\MOMCertImport.exe"
+done
+
+# Mono's event log (MONO_EVENTLOG_TYPE=local:<this folder>/eventlog, set by the start script and
+# the tests).
+mkdir -p eventlog

@@ -6,5 +6,5 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 dotnet build "$root/src" -nologo -v q
 [ -d "$root/machine" ] || bash "$root/stubs/machine.sh" "$root/machine"
 cd "$root/machine"
-export PATH="$root/machine/bin:$PATH"
+export PATH="$root/machine/bin:$PATH" MONO_EVENTLOG_TYPE="local:$root/machine/eventlog"
 exec mono "$root/src/bin/Debug/net48/SCOM_Dolphin_Tools.exe"

@@ -25,9 +25,10 @@ namespace SCOM_Dolphin_Tools.Tests
                 throw new InvalidOperationException("stubs/machine.sh failed");
             Directory.SetCurrentDirectory(Folder);
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Folder, "bin") + ":" + SystemPath);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Folder, "eventlog"));
         }
 
-        static string Root([CallerFilePath] string thisFile = "")
+        protected static string Root([CallerFilePath] string thisFile = "")
         {
             return Path.GetDirectoryName(Path.GetDirectoryName(thisFile));
         }

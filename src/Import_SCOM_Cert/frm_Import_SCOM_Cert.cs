@@ -303,7 +303,6 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                             }
                             catch (Exception ex)
                             {
-                                rboxResult.AppendText(ex.Message + "\n");
 
                                 rboxResult.AppendText(ex.Message + "\n", Color.Red);
                             }
