@@ -72,7 +72,7 @@ namespace SCOM_Dolphin_Tools.Tests
             frmHSLookDownTool tool = OpenTool<frmHSLookDownTool>("btnHSLookDownTool");
 
             foreach (string name in new[] { "btnAllowAccess", "btnDenyAccess", "btnRemoveFromAD", "btnApply", "txtboxAccountEntry" })
-                Assert.False(tool.Controls.Find(name, true)[0].Visible);
+                Assert.False(Ui.Shown(tool, name));
             Assert.Equal("Tool Can't be found Application Can't Run Please Press Exit\n", Ui.Result(tool));
         }
 

@@ -13,8 +13,8 @@ namespace SCOM_Dolphin_Tools.Tests
     public class ImportCertificateTests : MachineTest
     {
         const string Password = "Agent-Pass1";
-        static readonly X509Certificate2 RootCertificate = new X509Certificate2(Path.Combine(Root(), "tests", "data", "root.cer"));
-        static readonly X509Certificate2 AgentCertificate = new X509Certificate2(Path.Combine(Root(), "tests", "data", "agent.pfx"), Password);
+        static readonly X509Certificate2 RootCertificate = new X509Certificate2(Data("root.cer"));
+        static readonly X509Certificate2 AgentCertificate = new X509Certificate2(Data("agent.pfx"), Password);
 
         // The agent file is named after the server's full name, as the import requires.
         readonly string agentFile;
@@ -24,10 +24,15 @@ namespace SCOM_Dolphin_Tools.Tests
         {
             agentFile = Path.Combine(Folder, Environment.MachineName + "." + IPGlobalProperties.GetIPGlobalProperties().DomainName + ".pfx");
             rootFile = Path.Combine(Folder, "root.cer");
-            File.Copy(Path.Combine(Root(), "tests", "data", "agent.pfx"), agentFile);
-            File.Copy(Path.Combine(Root(), "tests", "data", "root.cer"), rootFile);
+            File.Copy(Data("agent.pfx"), agentFile);
+            File.Copy(Data("root.cer"), rootFile);
             RemoveFromStore(StoreName.AuthRoot, RootCertificate);
             RemoveFromStore(StoreName.My, AgentCertificate);
+        }
+
+        static string Data(string file)
+        {
+            return Path.Combine(Root(), "tests", "data", file);
         }
 
         static void RemoveFromStore(StoreName name, X509Certificate2 certificate)
@@ -64,30 +69,25 @@ namespace SCOM_Dolphin_Tools.Tests
             return tool;
         }
 
-        static bool Shown(Form tool, string name)
-        {
-            return tool.Controls.Find(name, true)[0].Visible;
-        }
-
         [Fact]
         public void AModeShowsTheInputsOnlyWhereItsToolIsAndUncheckingRestoresTheStart()
         {
             frm_Import_SCOM_Cert tool = OpenInGatewayMode();
-            Assert.True(Shown(tool, "btnImpAllCert"));
-            Assert.False(Shown(tool, "chkMSMode"));
+            Assert.True(Ui.Shown(tool, "btnImpAllCert"));
+            Assert.False(Ui.Shown(tool, "chkMSMode"));
             Assert.Equal("Please select The Root Certificate", Ui.Control<TextBox>(tool, "txtbtnRootCertPath").Text);
             Assert.Equal("Please select The Agent Certificate", Ui.Control<TextBox>(tool, "txtbtnAgentCertPath").Text);
             Ui.Control<CheckBox>(tool, "chkGWMode").Checked = false;
 
             File.Delete(@"C:\Program Files\Microsoft System Center 2016\Operations Manager\Server\MOMCertImport.exe");
             Ui.Control<CheckBox>(tool, "chkMSMode").Checked = true;
-            Assert.False(Shown(tool, "btnImpAllCert"));
-            Assert.False(Shown(tool, "txtbtnAgentCertPath"));
+            Assert.False(Ui.Shown(tool, "btnImpAllCert"));
+            Assert.False(Ui.Shown(tool, "txtbtnAgentCertPath"));
             Assert.Contains(@"C:\Program Files\Microsoft System Center 2016\Operations Manager\Server", Ui.Result(tool));
 
             Ui.Control<CheckBox>(tool, "chkMSMode").Checked = false;
-            Assert.True(Shown(tool, "chkGWMode") && Shown(tool, "chkAgent32Mode") && Shown(tool, "chkAgent64Mode"));
-            Assert.False(Shown(tool, "btnImpAllCert"));
+            Assert.True(Ui.Shown(tool, "chkGWMode") && Ui.Shown(tool, "chkAgent32Mode") && Ui.Shown(tool, "chkAgent64Mode"));
+            Assert.False(Ui.Shown(tool, "btnImpAllCert"));
             Assert.Equal("Please select the Tool Mode .....\n", Ui.Result(tool));
         }
 

@@ -14,6 +14,11 @@ namespace SCOM_Dolphin_Tools.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        public static bool Shown(Form form, string name)
+        {
+            return Control<Control>(form, name).Visible;
+        }
+
         public static void Click(Form form, string name)
         {
             Control<Button>(form, name).PerformClick();
