@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using SCOM_Dolphin_Tools_v1._0.Agent_Clear_Cashe_Tool;
@@ -21,6 +22,37 @@ namespace SCOM_Dolphin_Tools.Tests
             Assert.Equal("Running", File.ReadAllText("services/HealthService").Trim());
             Assert.Contains("The HealthService is Stopped", Ui.Result(tool));
             Assert.EndsWith("The Agent Cache Cleared Successfully", Ui.Result(tool));
+        }
+
+        [Fact]
+        public void ALockedFileIsReportedAndTheServiceIsStartedAgain()
+        {
+            string locked = Path.Combine(StateFolder, "locked.edb");
+            File.WriteAllText(locked, "");
+            Lock("+i", locked);
+            frmAgentClearCacheTool tool = OpenTool<frmAgentClearCacheTool>("btnAgentClearCacheTool");
+
+            try
+            {
+                Ui.Click(tool, "btnClearAgentCache");
+            }
+            finally
+            {
+                Lock("-i", locked);
+            }
+
+            Assert.Equal("Running", File.ReadAllText("services/HealthService").Trim());
+            Assert.Contains("locked.edb' is denied.", Ui.Result(tool));
+            Assert.DoesNotContain("Cleared Successfully", Ui.Result(tool));
+        }
+
+        // An immutable file is one that even root cannot delete, as a locked or read-only file on
+        // Windows.
+        static void Lock(string flag, string file)
+        {
+            Process chattr = Process.Start(new ProcessStartInfo("chattr", flag + " \"" + Path.GetFullPath(file) + "\"") { UseShellExecute = false });
+            chattr.WaitForExit();
+            Assert.Equal(0, chattr.ExitCode);
         }
 
         [Theory]

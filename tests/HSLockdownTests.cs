@@ -76,9 +76,12 @@ namespace SCOM_Dolphin_Tools.Tests
             Assert.Equal("Tool Can't be found Application Can't Run Please Press Exit\n", Ui.Result(tool));
         }
 
-        [Fact]
-        public void ApplyRestartsTheHealthService()
+        [Theory]
+        [InlineData("Running")]
+        [InlineData("Stopped")]
+        public void ApplyRestartsTheHealthService(string state)
         {
+            File.WriteAllText("services/HealthService", state);
             frmHSLookDownTool tool = OpenTool<frmHSLookDownTool>("btnHSLookDownTool");
 
             Ui.Click(tool, "btnApply");

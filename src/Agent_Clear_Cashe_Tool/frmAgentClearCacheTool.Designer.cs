@@ -23,7 +23,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Agent_Clear_Cashe_Tool
             // 
             // btnClearAgentCache
             // 
-            this.btnClearAgentCache.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            this.btnClearAgentCache.Cursor = System.Windows.Forms.Cursors.Default;
             this.btnClearAgentCache.Location = new System.Drawing.Point(18, 22);
             this.btnClearAgentCache.Name = "btnClearAgentCache";
             this.btnClearAgentCache.Size = new System.Drawing.Size(142, 31);

@@ -57,13 +57,15 @@ namespace SCOM_Dolphin_Tools_v1._0.Agent_Clear_Cashe_Tool
         public bool serviceIsRunning(string ServiceName)
         {
             // Reading Status throws if the service is not installed.
-            ServiceController sc = new ServiceController();
-            sc.ServiceName = ServiceName;
-            if (sc.Status == ServiceControllerStatus.Running)
+            using (ServiceController sc = new ServiceController())
             {
-                return true;
+                sc.ServiceName = ServiceName;
+                if (sc.Status == ServiceControllerStatus.Running)
+                {
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
 
         private void btnClearAgentCashe_Click(object sender, EventArgs e)
@@ -89,10 +91,19 @@ namespace SCOM_Dolphin_Tools_v1._0.Agent_Clear_Cashe_Tool
                     sc.WaitForStatus(ServiceControllerStatus.Stopped);
 
                     rboxResult.AppendText("The " + AgentService + " is " + sc.Status.ToString() + Environment.NewLine, System.Drawing.Color.Black);
-                    // Any locked or read-only file throws here, leaving the service stopped and
-                    // not restarted.
-                    DeleteAll(HealthServiceFolder);
-                    rboxResult.AppendText(HealthServiceFolder + " Folder Deleted" + Environment.NewLine, System.Drawing.Color.Black);
+                    // A locked or read-only file throws here; the error is shown and the service is
+                    // started again all the same.
+                    bool cleared = false;
+                    try
+                    {
+                        DeleteAll(HealthServiceFolder);
+                        cleared = true;
+                        rboxResult.AppendText(HealthServiceFolder + " Folder Deleted" + Environment.NewLine, System.Drawing.Color.Black);
+                    }
+                    catch (Exception ex)
+                    {
+                        rboxResult.AppendText(ex.Message + Environment.NewLine, System.Drawing.Color.Red);
+                    }
 
                     rboxResult.AppendText("Starting " + AgentService + " Service " + Environment.NewLine, System.Drawing.Color.Black);
 
@@ -102,7 +113,9 @@ namespace SCOM_Dolphin_Tools_v1._0.Agent_Clear_Cashe_Tool
 
                     rboxResult.AppendText("The " + AgentService + " is " + sc.Status.ToString() + Environment.NewLine, System.Drawing.Color.Black);
 
-                    rboxResult.AppendText("The Agent Cache Cleared Successfully", System.Drawing.Color.Green);
+                    if (cleared)
+                        rboxResult.AppendText("The Agent Cache Cleared Successfully", System.Drawing.Color.Green);
+                    sc.Dispose();
 
 
                 }

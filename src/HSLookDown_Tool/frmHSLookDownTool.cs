@@ -70,6 +70,7 @@ namespace SCOM_Dolphin_Tools_v1._0.HSLookDown_Tool
                 // The split leaves a trailing '\r' on each line; the Length > 1 test drops empty
                 // and '\r'-only lines.
                 var result = proc.StandardOutput.ReadToEnd().Split('\n');
+                proc.Dispose();
                 foreach (var r in result)
                 {
                     // Filters out the cmd prompt echo (lines starting with the drive path) and
@@ -115,6 +116,7 @@ namespace SCOM_Dolphin_Tools_v1._0.HSLookDown_Tool
             proc.StandardInput.WriteLine("exit");
 
             var result = proc.StandardOutput.ReadToEnd().Split('\n');
+            proc.Dispose();
             foreach (var r in result)
             {
                 // Also drops lines starting with "Please" or "[" so only the tool's result text is
@@ -144,6 +146,7 @@ namespace SCOM_Dolphin_Tools_v1._0.HSLookDown_Tool
             proc.StandardInput.WriteLine("exit");
 
             var result = proc.StandardOutput.ReadToEnd().Split('\n');
+            proc.Dispose();
             foreach (var r in result)
             {
                 if (!r.StartsWith(@"C:\") && !r.StartsWith(@"Microsoft") && !r.StartsWith(@"(") && r.Length > 1 && !r.StartsWith(@"Please") && !r.StartsWith(@"["))
@@ -171,6 +174,7 @@ namespace SCOM_Dolphin_Tools_v1._0.HSLookDown_Tool
             proc.StandardInput.WriteLine("exit");
 
             var result = proc.StandardOutput.ReadToEnd().Split('\n');
+            proc.Dispose();
             foreach (var r in result)
             {
                 if (!r.StartsWith(@"C:\") && !r.StartsWith(@"Microsoft") && !r.StartsWith(@"(") && r.Length > 1 && !r.StartsWith(@"Please") && !r.StartsWith(@"["))
@@ -181,14 +185,19 @@ namespace SCOM_Dolphin_Tools_v1._0.HSLookDown_Tool
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            // Stop throws if the service is already stopped or absent; WaitForStatus has no
-            // timeout and blocks the UI thread until the state is reached.
+            // A service that is already stopped is only started; Status throws if the service is
+            // absent. WaitForStatus has no timeout and blocks the UI thread until the state is
+            // reached.
             ServiceController sc = new ServiceController();
             sc.ServiceName = AgentService;
-            sc.Stop();
-            sc.WaitForStatus(ServiceControllerStatus.Stopped);
+            if (sc.Status != ServiceControllerStatus.Stopped)
+            {
+                sc.Stop();
+                sc.WaitForStatus(ServiceControllerStatus.Stopped);
+            }
             sc.Start();
             sc.WaitForStatus(ServiceControllerStatus.Running);
+            sc.Dispose();
             rboxResult.AppendText("\nChange Applied Successfully", Color.Green);
 
         }

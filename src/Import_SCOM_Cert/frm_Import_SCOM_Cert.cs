@@ -165,7 +165,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                 // This takes the file name with its extension text removed. For example,
                 // "SRV01.corp.local.pfx" becomes "SRV01.corp.local", which is then compared with
                 // the full server name.
-                var FileEx = inputFileInfo.Name.Replace(inputFileInfo.Extension, string.Empty);
+                var FileEx = Path.GetFileNameWithoutExtension(inputFileInfo.Name);
                 if (FileEx.Equals(FullName))
                 {
 
@@ -190,10 +190,11 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                         rboxResult.AppendText("Trusted root Certificate Imported Successfully\n", Color.Green);
 
                         // MachineKeySet keeps the private key with the machine rather than the
-                        // current user profile, so services on the machine can use it. Exportable
-                        // lets the key be exported again later. A wrong password throws here, and
-                        // the outer catch reports it.
-                        X509Certificate2 c = new X509Certificate2(txtbtnAgentCertPath.Text, txt_CertificatePassword.Text, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable);
+                        // current user profile, so services on the machine can use it. PersistKeySet
+                        // keeps the key stored after this object is gone. Exportable lets the key
+                        // be exported again later. A wrong password throws here, and the outer
+                        // catch reports it.
+                        X509Certificate2 c = new X509Certificate2(txtbtnAgentCertPath.Text, txt_CertificatePassword.Text, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable);
                         // The machine certificate goes in the local machine's Personal store.
                         X509Store store1 = new X509Store(StoreName.My, StoreLocation.LocalMachine);
 
@@ -229,7 +230,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                                 rboxResult.AppendText("Run MOMCertImport tool\n", Color.Green);
                                 // The started process is not waited on. Its outcome is read
                                 // afterwards from the event log.
-                                Process.Start(cmdsi);
+                                Process.Start(cmdsi).Dispose();
 
 
                                 // This is a fixed five-second pause on the UI thread, so the form
@@ -259,6 +260,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
                                     }
                                 }
+                                eventLog.Dispose();
                             }
                             catch (Exception ex)
                             {
@@ -280,7 +282,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                                 cmdsi.CreateNoWindow = true;
                                 rboxResult.AppendText("Run MOMCertImport tool\n", Color.Green);
 
-                                Process.Start(cmdsi);
+                                Process.Start(cmdsi).Dispose();
 
 
                                 Thread.Sleep(5000);
@@ -300,6 +302,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
                                     }
                                 }
+                                eventLog.Dispose();
                             }
                             catch (Exception ex)
                             {
@@ -323,7 +326,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                                 cmdsi.UseShellExecute = false;
                                 cmdsi.CreateNoWindow = true;
                                 rboxResult.AppendText("Run MOMCertImport tool\n", Color.Green);
-                                Process.Start(cmdsi);
+                                Process.Start(cmdsi).Dispose();
 
 
                                 Thread.Sleep(5000);
@@ -343,6 +346,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
                                     }
                                 }
+                                eventLog.Dispose();
                             }
                             catch (Exception ex)
                             {
@@ -368,7 +372,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                                 cmdsi.UseShellExecute = false;
                                 cmdsi.CreateNoWindow = true;
                                 rboxResult.AppendText("Run MOMCertImport tool\n", Color.Green);
-                                Process.Start(cmdsi);
+                                Process.Start(cmdsi).Dispose();
 
 
                                 Thread.Sleep(5000);
@@ -388,6 +392,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
                                     }
                                 }
+                                eventLog.Dispose();
                             }
                             catch (Exception ex)
                             {
