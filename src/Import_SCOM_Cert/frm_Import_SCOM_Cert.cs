@@ -112,8 +112,8 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
         /// </summary>
         private void btnExit_Click(object sender, EventArgs e)
         {
-            FrmSCOMDolphinToolsMainWindow FrmSCOMDolphinToolsMainWindow = new FrmSCOMDolphinToolsMainWindow();
-            FrmSCOMDolphinToolsMainWindow.Show();
+            FrmSCOMDolphinToolsMainWindow frm = new FrmSCOMDolphinToolsMainWindow();
+            frm.Show();
             this.Close();
         }
 
@@ -165,8 +165,8 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                 // This takes the file name with its extension text removed. For example,
                 // "SRV01.corp.local.pfx" becomes "SRV01.corp.local", which is then compared with
                 // the full server name.
-                var FileEx = Path.GetFileNameWithoutExtension(inputFileInfo.Name);
-                if (FileEx.Equals(FullName))
+                var AgentCertFileName = Path.GetFileNameWithoutExtension(inputFileInfo.Name);
+                if (AgentCertFileName.Equals(FullName))
                 {
 
 
@@ -194,15 +194,15 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                         // keeps the key stored after this object is gone. Exportable lets the key
                         // be exported again later. A wrong password throws here, and the outer
                         // catch reports it.
-                        X509Certificate2 c = new X509Certificate2(txtbtnAgentCertPath.Text, txt_CertificatePassword.Text, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable);
+                        X509Certificate2 agentCertificate = new X509Certificate2(txtbtnAgentCertPath.Text, txt_CertificatePassword.Text, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable);
                         // The machine certificate goes in the local machine's Personal store.
-                        X509Store store1 = new X509Store(StoreName.My, StoreLocation.LocalMachine);
+                        X509Store agentStore = new X509Store(StoreName.My, StoreLocation.LocalMachine);
 
-                        store1.Open(OpenFlags.ReadWrite);
+                        agentStore.Open(OpenFlags.ReadWrite);
 
-                        store1.Add(c);
+                        agentStore.Add(agentCertificate);
 
-                        store1.Close();
+                        agentStore.Close();
                         rboxResult.AppendText("Agent Certificate Imported Successfully\n", Color.Green);
 
 
