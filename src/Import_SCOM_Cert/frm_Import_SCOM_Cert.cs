@@ -148,7 +148,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
             // This is the host name plus the DNS domain, e.g. SRV01 and corp.local give
             // "SRV01.corp.local". With no domain the result ends in a bare dot. The match below
             // compares ordinal and case-sensitive against the file name.
-            string FullName = (string.Format("{0}.{1}", Environment.MachineName, IPGlobalProperties.GetIPGlobalProperties().DomainName.ToString()));
+            string FullName = string.Format("{0}.{1}", Environment.MachineName, IPGlobalProperties.GetIPGlobalProperties().DomainName);
             // These placeholder strings are the ones each mode handler puts in the path boxes. The
             // check detects "nothing picked yet" only while both sides stay exactly the same text.
             // The password must not be empty, but it is not checked any further here.
@@ -540,7 +540,6 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                 else
                 {
                     btnImpAllCert.Hide();
-                    btnImpAllCert.Hide();
                     lblCertPassword.Hide();
                     txt_CertificatePassword.Hide();
                     lblEnterPassword.Hide();
@@ -648,7 +647,6 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
                 }
                 else
                 {
-                    btnImpAllCert.Hide();
                     btnImpAllCert.Hide();
                     lblCertPassword.Hide();
                     txt_CertificatePassword.Hide();
