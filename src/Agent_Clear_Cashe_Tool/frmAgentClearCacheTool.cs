@@ -126,15 +126,9 @@ namespace SCOM_Dolphin_Tools_v1._0.Agent_Clear_Cashe_Tool
 
         private void frmAgentClearCasheTool_Load(object sender, EventArgs e)
         {
-            bool folder = false;
-                
-            if (Directory.Exists(HealthServiceFolder))
-               {
-                    folder = true;
-               }
             // Non-short-circuit '&' means serviceExists runs even when the folder is absent; both
             // must hold for the button to stay visible.
-            if (!(serviceExists(AgentService) & folder))
+            if (!(serviceExists(AgentService) & Directory.Exists(HealthServiceFolder)))
             {
                 btnClearAgentCache.Hide();
                 rboxResult.ForeColor = System.Drawing.Color.Red;

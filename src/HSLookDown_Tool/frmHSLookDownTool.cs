@@ -40,15 +40,9 @@ namespace SCOM_Dolphin_Tools_v1._0.HSLookDown_Tool
 
         private void frmHSLookDownTool_Load(object sender, EventArgs e)
         {
-            bool tool = false;
-
             // HSToolPath already ends with a backslash, so this yields a doubled separator;
             // File.Exists accepts it.
             if (File.Exists(HSToolPath + @"\" + HSTool))
-            {
-                tool = true;
-            }
-            if (tool)
             {
                 rboxResult.AppendText("HSLookDown Tool Found\n", Color.Green);
 

@@ -513,14 +513,9 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
 
 
-                bool fileExists = false;
                 // The import inputs stay visible only if the vendor tool exists in this mode's
                 // folder. Otherwise they are hidden again right away.
                 if (File.Exists(MOMCertImportToolGW + "\\" + MOMCertImportTool))
-                {
-                    fileExists = true;
-                }
-                if (fileExists == true)
                 {
 
                     rboxResult.AppendText("MOMCertImport EXE Tool File found\n", Color.Green);
@@ -625,12 +620,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
 
 
-                bool fileExists = false;
                 if (File.Exists(MOMCertImportToolMS + "\\" + MOMCertImportTool))
-                {
-                    fileExists = true;
-                }
-                if (fileExists == true)
                 {
 
                     rboxResult.AppendText("MOMCertImport EXE Tool File found\n", Color.Green);
@@ -729,12 +719,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
 
 
-                bool fileExists = false;
                 if (File.Exists(MOMCertImportToolAgent64 + "\\" + MOMCertImportTool))
-                {
-                    fileExists = true;
-                }
-                if (fileExists == true)
                 {
 
                     rboxResult.AppendText("MOMCertImport EXE Tool File found\n", Color.Green);
@@ -833,12 +818,7 @@ namespace SCOM_Dolphin_Tools_v1._0.Import_SCOM_Cert
 
 
 
-                bool fileExists = false;
                 if (File.Exists(MOMCertImportToolAgent32 + "\\" + MOMCertImportTool))
-                {
-                    fileExists = true;
-                }
-                if (fileExists == true)
                 {
 
                     rboxResult.AppendText("MOMCertImport EXE Tool File found\n", Color.Green);
